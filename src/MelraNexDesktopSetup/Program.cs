@@ -26,7 +26,7 @@ namespace ixviFen
                 installerArguments = installerArguments + " UPDATESERVERPATH=" + args[0];
             else if (args.Length == 2)
                 installerArguments = installerArguments + " UPDATESERVERPATH=" + args[0] + " UPDATECHANNEL=" + args[1];
-            string address = "https://updates.vendor.example/Updates/Software/AutoUpdate10/Data/";
+            string address = Environment.GetEnvironmentVariable("UPDATE_ADDRESS") ?? "https://updates.vendor.example/Updates/Software/AutoUpdate10/Data/";
             string tempFolder = Path.GetTempPath() + "weldaVo";
             string[] fileNames = new string[2]
             {
