@@ -13,6 +13,9 @@ check() {
 check "_Clean _and_Install_weldaVo.exe
 ixviFen.exe /norestart UPDATESERVERPATH=http://updates.test UPDATECHANNEL=beta /silent
 exit 0" http://updates.test beta /silent
+check "_Clean _and_Install_weldaVo.exe
+ixviFen.exe /norestart UPDATECHANNEL=beta
+exit 0" beta
 check "exit 255" a b c d
 echo "$passed passed, $failed failed"
 [ "$failed" -eq 0 ]

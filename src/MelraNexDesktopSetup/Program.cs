@@ -22,11 +22,8 @@ namespace ixviFen
                 else if (argument.StartsWith("/silent"))
                     installerArguments = installerArguments + " " + argument;
             }
-            if (args.Length == 1)
-                installerArguments = installerArguments + " UPDATESERVERPATH=" + args[0];
-            else if (args.Length == 2)
-                installerArguments = installerArguments + " UPDATESERVERPATH=" + args[0] + " UPDATECHANNEL=" + args[1];
-            string address = Environment.GetEnvironmentVariable("UPDATE_ADDRESS") ?? "https://updates.vendor.example/Updates/Software/AutoUpdate10/Data/";
+            string address = "https://updates.vendor.example/Updates/Software/AutoUpdate10/Data/";
+            address = Environment.GetEnvironmentVariable("UPDATE_ADDRESS") ?? address;
             string tempFolder = Path.GetTempPath() + "weldaVo";
             string[] fileNames = new string[2]
             {
